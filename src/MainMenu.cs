@@ -43,6 +43,13 @@ public class MainMenu : MonoBehaviour {
 		// Update is called once per frame
 		void Update () {
 				if (Input.GetKey (KeyCode.Escape)) {	
+						iTween.MoveTo (exitDialog, iTween.Hash ("y", 0f, "time", 1f));
+				}
+				if (Input.GetMouseButtonDown (0)) {
+						myRay = Camera.main.ScreenPointToRay (Input.mousePosition);
+						if (Physics.Raycast (myRay, out hit)) {
+								buttonFunctions (hit);
+						}
 				}
 		}
 
