@@ -72,7 +72,7 @@ public class MainMenu : MonoBehaviour {
 				}
 				if (mhit.collider.gameObject==feedbackButton.gameObject) {
 						GetComponent<AudioSource>().PlayOneShot(adio);
-						Application.Quit();
+						SendFeedbackMail();
 				}
 				if (mhit.collider.gameObject==exitDialogYesButton.gameObject) {				
 						GetComponent<AudioSource>().PlayOneShot(adio);
